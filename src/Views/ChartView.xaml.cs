@@ -11,7 +11,6 @@ using System.Windows.Media.Animation;
 using C1.WPF.C1Chart;
 using C1ChartMVVMSample.Model.DataSeries;
 using C1ChartMVVMSample.ViewModel;
-using GalaSoft.MvvmLight.Ioc;
 
 namespace C1ChartMVVMSample.Views
 {
@@ -136,6 +135,8 @@ namespace C1ChartMVVMSample.Views
         //Printing
         private void OnClickPrint(object sender, RoutedEventArgs e)
         {
+            var printDialog = new PrintDialog();
+            if (printDialog.ShowDialog() == true) printDialog.PrintVisual(c1chart, "C1Chart");
         }
 
         //Segment Markers
@@ -168,6 +169,7 @@ namespace C1ChartMVVMSample.Views
 
             DataSeriesPoint point = pe.DataPoint.DataObject as DataSeriesPoint;
             if (point == null) return;
+            pe.ToolTip = point.GetToolTipText();
 
             if (point.ImageSource != null)
             {
@@ -243,7 +245,7 @@ namespace C1ChartMVVMSample.Views
         {
         }
 
-        private void AddMarker(bool isHorizontal, Point point)
+        private void AddMarker(bool isHorizontal, System.Windows.Point point)
         {
             ChartPanel panel = new ChartPanel();
 
