@@ -34,7 +34,7 @@ namespace C1ChartMVVMSample.Model.DataSeries
             get { return _yPosition + YPositionOffset; }
             set
             {
-                Set(() => YPosition, ref _yPosition, value);
+                Set(() => YPosition, ref _yPosition, value - YPositionOffset);
             }
         }
         public double YPositionOffset { get; private set; }
