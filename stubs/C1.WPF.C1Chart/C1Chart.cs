@@ -19,13 +19,7 @@ namespace C1.WPF.C1Chart
 
         public C1Chart()
         {
-            Loaded += (sender, e) =>
-            {
-                for (var i = 0; i < Data.Children.Count; i++)
-                {
-                    Data.Children[i].LoadPlotElements(i);
-                }
-            };
+            Loaded += (sender, e) => Data.LoadPlotElements();
         }
 
         // The data and the view are the chart's logical children, so that their bindings resolve from the chart.

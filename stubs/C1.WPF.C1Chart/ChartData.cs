@@ -1,5 +1,6 @@
 // Stand-in for C1Chart's data and series (C1.WPF.C1Chart, not served by the package registry): ChartData makes one
-// series per item of its ItemsSource from SeriesItemTemplate; a series raises PlotElementLoaded for each of its items.
+// series per item of its ItemsSource from SeriesItemTemplate; once the chart is loaded, each series raises
+// PlotElementLoaded for each of its items.
 using System;
 using System.Collections;
 using System.Collections.ObjectModel;
@@ -39,6 +40,18 @@ namespace C1.WPF.C1Chart
                 var series = (DataSeries)data.SeriesItemTemplate.LoadContent();
                 series.DataContext = item;
                 data.Children.Add(series);
+            }
+            if (data.Parent is FrameworkElement chart && chart.IsLoaded)
+            {
+                data.LoadPlotElements();
+            }
+        }
+
+        internal void LoadPlotElements()
+        {
+            for (var i = 0; i < Children.Count; i++)
+            {
+                Children[i].LoadPlotElements(i);
             }
         }
     }
