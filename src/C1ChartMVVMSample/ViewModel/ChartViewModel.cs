@@ -107,7 +107,6 @@ namespace C1ChartMVVMSample.ViewModel
                                 new DataSeriesPoint(DataSeriesType.MfdSegment, 1500, 4, 000,null,DataSeriesPointType.None)
                             });
                             dataSeries.ConnectionColor = "Yellow";
-                            _dataSeriesCollection.Add(dataSeries);
 
                             _dataSeriesNames.Add("MFD\nSegment");
                             break;
