@@ -94,8 +94,8 @@ namespace C1ChartMVVMSample.ViewModel
                             dataSeries = new MfdSegmentDataSeries();
                             dataSeries.SetPoints(new ObservableCollection<DataSeriesPoint>
                             {
-                                new DataSeriesPoint(DataSeriesType.MfdSegment, 400, 4, 000,null,DataSeriesPointType.None),
-                                new DataSeriesPoint(DataSeriesType.MfdSegment, 800, 4, 000,null,DataSeriesPointType.None)
+                                new DataSeriesPoint(DataSeriesType.MfdSegment, 400, dataSeries.YAxisPosition, 0,null,DataSeriesPointType.None),
+                                new DataSeriesPoint(DataSeriesType.MfdSegment, 800, dataSeries.YAxisPosition, 0,null,DataSeriesPointType.None)
                             });
                             dataSeries.ConnectionColor = "Red";
                             _dataSeriesCollection.Add(dataSeries);
@@ -103,8 +103,8 @@ namespace C1ChartMVVMSample.ViewModel
                             dataSeries = new MfdSegmentDataSeries();
                             dataSeries.SetPoints(new ObservableCollection<DataSeriesPoint>
                             {
-                                new DataSeriesPoint(DataSeriesType.MfdSegment, 800, 4, 000,null,DataSeriesPointType.None),
-                                new DataSeriesPoint(DataSeriesType.MfdSegment, 1500, 4, 000,null,DataSeriesPointType.None)
+                                new DataSeriesPoint(DataSeriesType.MfdSegment, 800, dataSeries.YAxisPosition, 0,null,DataSeriesPointType.None),
+                                new DataSeriesPoint(DataSeriesType.MfdSegment, 1500, dataSeries.YAxisPosition, 0,null,DataSeriesPointType.None)
                             });
                             dataSeries.ConnectionColor = "Yellow";
 
