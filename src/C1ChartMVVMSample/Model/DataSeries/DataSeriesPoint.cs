@@ -44,7 +44,7 @@ namespace C1ChartMVVMSample.Model.DataSeries
         {
             get
             {
-                string imageResouce = null;
+                string imageResource = null;
 
                 switch (DataSeriesType)
                 {
@@ -52,23 +52,23 @@ namespace C1ChartMVVMSample.Model.DataSeries
                         switch (PointType)
                         {
                             case DataSeriesPointType.PatternSequenceSpecific:
-                                imageResouce = "pack://application:,,,/C1ChartMVVMSample;component/Resources/PatternSeqPointSpecificAudio.jpg";
+                                imageResource = "pack://application:,,,/C1ChartMVVMSample;component/Resources/PatternSeqPointSpecificAudio.jpg";
                                 break;
                             case DataSeriesPointType.StoppingPointSpecific:
-                                imageResouce = "pack://application:,,,/C1ChartMVVMSample;component/Resources/StoppointSpecificAudio.jpg";
+                                imageResource = "pack://application:,,,/C1ChartMVVMSample;component/Resources/StoppointSpecificAudio.jpg";
                                 break;
                             case DataSeriesPointType.StopSpecific:
-                                imageResouce = "pack://application:,,,/C1ChartMVVMSample;component/Resources/StopSpecificAudio.jpg";
+                                imageResource = "pack://application:,,,/C1ChartMVVMSample;component/Resources/StopSpecificAudio.jpg";
                                 break;
                         }
                         break;
 
                     case DataSeriesType.MfdSegment:
-                        imageResouce = "pack://application:,,,/C1ChartMVVMSample;component/Resources/BlackMark.jpg";
+                        imageResource = "pack://application:,,,/C1ChartMVVMSample;component/Resources/BlackMark.jpg";
                         break;
                 }
               
-                return string.IsNullOrEmpty(imageResouce) ? null : new BitmapImage(new System.Uri(imageResouce, System.UriKind.Absolute));
+                return string.IsNullOrEmpty(imageResource) ? null : new BitmapImage(new System.Uri(imageResource, System.UriKind.Absolute));
             }
         }
 
