@@ -25,14 +25,14 @@ namespace C1ChartMVVMSample.Model.DataSeries
         public virtual string SymbolColor { get; set; } = "Black";
         public abstract int YAxisPosition { get; }
 
-        private static readonly Dictionary<string, Type> _dataSeries = null;
+        private static readonly Dictionary<string, Type> _dataSeriesTypes;
         static DataSeriesBase()
         {
-            _dataSeries = new Dictionary<string, Type>();
+            _dataSeriesTypes = new Dictionary<string, Type>();
             Assembly assembly = Assembly.GetCallingAssembly();
             foreach (Type t in assembly.GetTypes().Where(t => t.IsClass && !t.IsAbstract && t.IsSubclassOf(typeof(DataSeriesBase))))
             {
-                _dataSeries.Add(t.Name, t);
+                _dataSeriesTypes.Add(t.Name, t);
             }
         }
         public virtual ObservableCollection<DataSeriesPoint> DataPoints { get; set; }
@@ -40,7 +40,7 @@ namespace C1ChartMVVMSample.Model.DataSeries
         public static bool TryGetDataSeries(DataSeriesType dataSeriesType, out DataSeriesBase dataSeries)
         {
             Type type;
-            if (_dataSeries.TryGetValue($"{Enum.GetName(typeof(DataSeriesType), dataSeriesType)}DataSeries", out type))
+            if (_dataSeriesTypes.TryGetValue($"{Enum.GetName(typeof(DataSeriesType), dataSeriesType)}DataSeries", out type))
             {
                 dataSeries = (DataSeriesBase)Activator.CreateInstance(type);
                 return true;
