@@ -25,12 +25,12 @@ namespace C1ChartMVVMSample.Locators
 
         public static T Get<T>()
         {
-            return (Kernel).Get<T>();
+            return Kernel.Get<T>();
         }
 
         public static object Get(Type type)
         {
-            return (Kernel).Get(type);
+            return Kernel.Get(type);
         }
     }
 }
