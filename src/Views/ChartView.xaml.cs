@@ -195,23 +195,23 @@ namespace C1ChartMVVMSample.Views
                 var dataSeriesPoint = (_currentPlotElement.DataPoint.DataObject as DataSeriesPoint);
                 if (dataSeriesPoint != null)
                 {
-                    var XYDataSeries = new XYDataSeries();
-                    XYDataSeries.Name = "tempDataSeries";
-                    XYDataSeries.ChartType = ChartType.XYPlot;
-                    XYDataSeries.ConnectionFill = new SolidColorBrush(Colors.Red);
-                    XYDataSeries.ConnectionStrokeThickness = 1;
-                    List<int> XValueSource = new List<int>();
-                    XValueSource.Add((int)dataSeriesPoint.XPosition);
-                    XValueSource.Add((int)dataSeriesPoint.XPosition);
+                    var xyDataSeries = new XYDataSeries();
+                    xyDataSeries.Name = "tempDataSeries";
+                    xyDataSeries.ChartType = ChartType.XYPlot;
+                    xyDataSeries.ConnectionFill = new SolidColorBrush(Colors.Red);
+                    xyDataSeries.ConnectionStrokeThickness = 1;
+                    List<int> xValueSource = new List<int>();
+                    xValueSource.Add((int)dataSeriesPoint.XPosition);
+                    xValueSource.Add((int)dataSeriesPoint.XPosition);
 
-                    List<int> YValueSource = new List<int>();
-                    YValueSource.Add(0);
-                    YValueSource.Add(5);
+                    List<int> yValueSource = new List<int>();
+                    yValueSource.Add(0);
+                    yValueSource.Add(5);
 
-                    XYDataSeries.XValuesSource = XValueSource;
-                    XYDataSeries.ValuesSource = YValueSource;
+                    xyDataSeries.XValuesSource = xValueSource;
+                    xyDataSeries.ValuesSource = yValueSource;
 
-                    c1chart.Data.Children.Add(XYDataSeries);
+                    c1chart.Data.Children.Add(xyDataSeries);
                 }
             }
         }
